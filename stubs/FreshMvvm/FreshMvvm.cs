@@ -1,5 +1,4 @@
-// Stand-in for the FreshMvvm library: page models, the page-model-to-page resolver by naming
-// convention, and the navigation container, with only the members that the app calls.
+// Stand-in for FreshMvvm: page models, their pages resolved by name, and the navigation container.
 using System;
 using System.ComponentModel;
 using System.Threading.Tasks;
@@ -30,7 +29,7 @@ namespace FreshMvvm
 
         public Task PushPageModel<T>() where T : FreshBasePageModel, new()
         {
-            // The page-model's own page sits in the navigation container, so its stack is the one pushed.
+            // The page model's own page sits in the navigation container, whose stack this pushes onto.
             return _Page.Navigation.PushAsync(FreshPageModelResolver.ResolvePageModel<T>());
         }
     }

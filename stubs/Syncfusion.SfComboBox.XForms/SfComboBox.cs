@@ -15,16 +15,10 @@ namespace Syncfusion.XForms.ComboBox
             set { SetValue(DataSourceProperty, value); }
         }
 
-        string _DisplayMemberPath;
-
         public string DisplayMemberPath
         {
-            get { return _DisplayMemberPath; }
-            set
-            {
-                _DisplayMemberPath = value;
-                ItemDisplayBinding = new Binding(value);
-            }
+            get { return ((Binding)ItemDisplayBinding)?.Path; }
+            set { ItemDisplayBinding = new Binding(value); }
         }
 
         // The Picker shows its title while nothing is picked.
