@@ -13,8 +13,7 @@ namespace SfComboOnTabView
             var page = FreshPageModelResolver.ResolvePageModel<MainPageModel>();
             // Wrapping the page in a navigation container is what lets page models push further
             // pages.
-            var basicNavContainer = new FreshNavigationContainer(page);
-            MainPage = basicNavContainer;
+            MainPage = new FreshNavigationContainer(page);
         }
 
         protected override void OnStart()
