@@ -15,8 +15,9 @@ namespace SfComboOnTabView.Example
     {
         public static void Init()
         {
-            Device.PlatformServices = new Platform();
-            DependencyService.RegisterSingleton<ISystemResourcesProvider>(new Platform());
+            var platform = new Platform();
+            Device.PlatformServices = platform;
+            DependencyService.RegisterSingleton<ISystemResourcesProvider>(platform);
         }
 
         public static Page Top(Application app)
